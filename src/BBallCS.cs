@@ -35,5 +35,39 @@ namespace MyNamespace {
       temp = (int)(gamesLeft1 + gamesLeft2 + ahead2);
       if ((temp & 1) != 0) aheadError = true; else aheadError = false;
     }
+
+    /// <summary>
+    /// Each game left is won by either side with probability 1/2. x counts team 1's wins plus team
+    /// 2's losses, a game against each other counting 0 or 2. Team 1 finishes ahead when 2x is over
+    /// gamesLeft1 + gamesLeft2 - ahead2, and a level finish is one 50-50 playoff game. Example: 6
+    /// and 7 games left, none against each other, lead 1.5: p 0.7880, q 0.2120. q is exactly 0
+    /// when team 2 can neither pass nor tie; aheadError sets pError and q 0.
+    /// </summary>
+    public static void ComputeProb() {
+      pError = aheadError;
+      if (pError) {
+        q = 0.0;
+        return;
+      }
+      int games = gamesLeft1 + gamesLeft2;
+      double[] chance = new double[games + 1];
+      chance[0] = 1.0;
+      // Adding one game at a time keeps every term a probability, so nothing overflows. Each game
+      // against each other is in both games-left counts, and moves x by 2.
+      for (int game = 0; game < games - eachOther; game++) {
+        int step = (game < eachOther) ? 2 : 1;
+        for (int x = games; x >= 0; x--)
+          chance[x] = 0.5 * (chance[x] + ((x >= step) ? chance[x - step] : 0.0));
+      }
+
+      long level = (long)(games - ahead2);
+      p = 0.0;
+      q = 0.0;
+      for (int x = 0; x <= games; x++) {
+        if (2 * x > level) p += chance[x];
+        else if (2 * x < level) q += chance[x];
+        else { p += chance[x] / 2; q += chance[x] / 2; }
+      }
+    }
   }
 }
