@@ -3,7 +3,7 @@ using System.Reflection;
 // Global.GetAssemblyAttributes reads these: pName is the title's first word, and the About box
 // and the printed page show Product, Description, the version, Copyright and Trademark.
 [assembly: AssemblyTitle("BBallCS Pennant Race")]
-[assembly: AssemblyDescription("Magic numbers and odds of finishing first for two teams")]
+[assembly: AssemblyDescription("Pennant race magic numbers and odds")]
 [assembly: AssemblyConfiguration("")]
 [assembly: AssemblyCompany("")]
 [assembly: AssemblyProduct("BBallCS Pennant Race Calculator")]
