@@ -52,7 +52,8 @@ namespace MyNamespace.Tests {
 
     [Fact]
     public void PrintWritesTheWindowsFiguresToThePdfQueue() {
-      string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+      string folder = Path.Combine(
+        Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
       DateTime start = DateTime.Now.AddSeconds(-1);
       using (RunForm form = Race.Start()) {
         Race.Menu(form, 1, 0);
