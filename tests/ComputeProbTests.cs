@@ -1,4 +1,3 @@
-using MyNamespace;
 using Xunit;
 
 namespace MyNamespace.Tests {

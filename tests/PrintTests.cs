@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using MyNamespace;
 using Xunit;
 
 namespace MyNamespace.Tests {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using MyNamespace;
 using Xunit;
 
 // One window and one set of static race fields at a time.
