@@ -276,7 +276,7 @@ namespace MyNamespace
 			this.textBoxDate.TabIndex = 6;
 			this.textBoxDate.Text = "";
 			this.textBoxDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxDate_KeyDown);
-			this.textBoxDate.TextChanged += new System.EventHandler(this.textBoxDate_TextChanged);
+			this.textBoxDate.Leave += new System.EventHandler(this.textBoxDate_Leave);
 			// 
 			// textBoxName2
 			// 
@@ -730,10 +730,7 @@ namespace MyNamespace
 			{
 				AboutForm aboutForm1 = new AboutForm();
 				aboutForm1.ShowDialog();
-				if (aboutForm1.DialogResult==DialogResult.OK)
-				{
-					aboutForm1.Dispose();  
-				}//end if
+				aboutForm1.Dispose();  
 			}//end try
 			catch (Exception excpt)
 			{
@@ -820,13 +817,11 @@ namespace MyNamespace
 				this.Dispose(true);
 			}//end if
 		}//end textBoxDate_KeyDown function
-		private void textBoxDate_TextChanged(object sender, System.EventArgs e)
+		private void textBoxDate_Leave(object sender, System.EventArgs e)
 		{
-			// Setting Text raises TextChanged again, but the second pass trims nothing and sets an
-			// equal value, so the handler does not loop. Only leading and trailing spaces are
-			// removed.
+			// Only leading and trailing spaces are removed, once typing in the box is done.
 			textBoxDate.Text = textBoxDate.Text.Trim(' ');
-		}//end textBoxDate_TextChanged
+		}//end textBoxDate_Leave
 		#endregion
 		#region textBoxEachOther Actions
 		private void textBoxEachOther_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -957,7 +952,8 @@ namespace MyNamespace
 			}//end try
 			catch (Exception excpt)
 			{
-				Console.WriteLine(excpt.Message.ToString());
+				MessageBox.Show("\"" + excpt.Message + "\"" + "\n\nThere was a problem showing the print preview.",
+					Global.title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}//end catch
 		}//end menuPrintPreview_Click function
 		#endregion
@@ -1008,6 +1004,7 @@ namespace MyNamespace
 
 			}//end if
 			aBrush.Dispose();
+			printFont.Dispose();
 		}//end printDocumentRun_PrintPage function
 		#endregion
 		#region Input Checking    
