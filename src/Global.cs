@@ -54,9 +54,9 @@ namespace MyNamespace {
       } catch { return false; }
     }
 
-    public static bool IsDouble(string sInt32) {
+    public static bool IsDouble(string sDouble) {
       try {
-        double result = System.Double.Parse(sInt32);
+        double result = System.Double.Parse(sDouble);
         return true;
       }
       catch { return false; }
