@@ -72,7 +72,7 @@ namespace MyNamespace {
 
         result = result.Replace(',', ' ');
         result = result.Replace('"', ' ');
-        result = result.Trim(System.Convert.ToChar(" "));
+        result = result.Trim(' ');
 
         for (int i = 1; i < result.Length - 2; i++)
           if (result[i] == ' ' && result[i + 1] == ' ') {
@@ -137,7 +137,7 @@ namespace MyNamespace {
 
       // pName is the first space-separated word of the title.
       string[] parts = title.Split(' ');
-      pName          = parts[0].ToString();
+      pName          = parts[0];
     }
 
     /// <summary>

@@ -734,7 +734,7 @@ namespace MyNamespace
 			}//end try
 			catch (Exception excpt)
 			{
-				Console.WriteLine(excpt.Message.ToString());
+				Console.WriteLine(excpt.Message);
 			}//end catch
 		}//end menuAbout_Click function
 		#endregion
@@ -973,7 +973,7 @@ namespace MyNamespace
 			String line=null;
 
 			// Calculate the number of lines per page.
-			Font printFont = new Font("Microsoft Sans Serif", (float)12, FontStyle.Bold);
+			Font printFont = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold);
 			SolidBrush aBrush = new SolidBrush(Color.Black);
 			// The number of lines is a float, so a partial last line still passes the count check
 			// below.
@@ -1022,14 +1022,14 @@ namespace MyNamespace
 				// Example: 1.7 becomes 3.4, truncated to 3, then 3 / 2 = 1.5. 2.0 stays 2.0.
 				// ahead2 keeps the lead in half games.
 				BBallCS.ahead2 = (long)(2*BBallCS.ahead);
-				BBallCS.ahead = ((Double)BBallCS.ahead2)/2;
+				BBallCS.ahead = BBallCS.ahead2/2;
 				textBoxAhead.Text = BBallCS.ahead.ToString();
 			}//end if
 			else
 			{
 				// Text that is not a number clears the box and counts as a lead of 0.
 				BBallCS.ahead = 0.0;
-				BBallCS.ahead2 = (long)0.0;
+				BBallCS.ahead2 = 0.0;
 				textBoxAhead.Text = "";
 			}//end else
 		}//end UpdateAhead function
