@@ -49,14 +49,14 @@ namespace MyNamespace {
     /// </summary>
     public static bool IsInt32(string sInt32) {
       try {
-        int result = System.Int32.Parse(sInt32);
+        System.Int32.Parse(sInt32);
         return true;
       } catch { return false; }
     }
 
     public static bool IsDouble(string sDouble) {
       try {
-        double result = System.Double.Parse(sDouble);
+        System.Double.Parse(sDouble);
         return true;
       }
       catch { return false; }
@@ -123,11 +123,6 @@ namespace MyNamespace {
       }
 
       Version Ver = Assembly.GetExecutingAssembly().GetName().Version;
-
-      int major    = Ver.Major;
-      int minor    = Ver.Minor;
-      int build    = Ver.Build;
-      int revision = Ver.Revision;
 
       version      = "C# Version " + Ver.ToString();
       name1        = product;

@@ -650,10 +650,7 @@ namespace MyNamespace
 		{
 			this.Text = Global.title + " - Run";
 			Global.programURL = @"http://downloads.example/download.html#BBallCS";
-			// A new DateTimePicker's Value starts at the current date and time, so this fills in
-			// today's date in short form.
-			DateTimePicker dateTimePicker1 = new DateTimePicker();
-			textBoxDate.Text = dateTimePicker1.Value.ToShortDateString();          
+			textBoxDate.Text = DateTime.Now.ToShortDateString();
 		}//end RunForm_Load function
 
 		#region buttonCheckInput actions
@@ -680,8 +677,7 @@ namespace MyNamespace
 			this.textBoxAhead.Text = "";
 			this.textBoxName1.Text = "";
 			this.textBoxName2.Text = "";
-			DateTimePicker dateTimePicker1 = new DateTimePicker();
-			this.textBoxDate.Text = dateTimePicker1.Value.ToShortDateString();          
+			this.textBoxDate.Text = DateTime.Now.ToShortDateString();
 			this.labelP.Text = "";
 			this.labelQ.Text = "";
 			this.label1oQ.Text = "";
@@ -749,10 +745,9 @@ namespace MyNamespace
 		{
 			try
 			{
-				string text_to_print = GetPrintText();
 				// The reader is rebuilt from the current text so the page handler starts at the
 				// first line.
-				stringReader = new StringReader(text_to_print);
+				stringReader = new StringReader(GetPrintText());
 				printDialogRun.Document = printDocumentRun;
 				if (printDialogRun.ShowDialog()==DialogResult.OK)      
 				{
@@ -762,7 +757,7 @@ namespace MyNamespace
 			catch (Exception excpt)
 			{
                 string s = "\"" + excpt.Message + "\"" + "\n\nThere was a problem printing to your printer.";
-				DialogResult result1 = MessageBox.Show(s, Global.title,
+				MessageBox.Show(s, Global.title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Error,
 					MessageBoxDefaultButton.Button1);
@@ -919,8 +914,7 @@ namespace MyNamespace
 		/// </summary>
 		private string GetPrintText()
 		{
-			string outputString;
-			outputString =  Global.name1 + "\n" + Global.name2 + "\n" + 
+			return Global.name1 + "\n" + Global.name2 + "\n" + 
 							Global.version + "\n" +
 							Global.author + "\n" +
 							Global.address + "\n\n" +
@@ -936,7 +930,6 @@ namespace MyNamespace
 							this.labelP.Text + " = P = Probability that 1st place team beats 2nd place team" + "\n" +
 							this.labelQ.Text + " = Q = Probability that 2nd place team beats 1st place team" + "\n" +
 							this.label1oQ.Text + " = 1 / Q, (Odds = " + this.labelPoQ.Text + " : 1)" + "\n";
-			return outputString;
 		}//end GetPrintText function
 		#endregion
 		#region menuPrintPreview_Click function
@@ -944,8 +937,7 @@ namespace MyNamespace
 		{
 			try
 			{
-				string text_to_print = GetPrintText();
-				stringReader = new StringReader(text_to_print);
+				stringReader = new StringReader(GetPrintText());
 				printPreviewDialogRun.Document = printDocumentRun;
 				printPreviewDialogRun.FormBorderStyle = FormBorderStyle.Fixed3D;
 				printPreviewDialogRun.ShowDialog(); 
@@ -999,8 +991,7 @@ namespace MyNamespace
                 // After the last page, the reader is refilled so a later Print or a re-rendered
                 // preview starts from the top again. Without this, the reader is exhausted and the
                 // pages come out blank.
-                string text_to_print = GetPrintText();
-			    stringReader = new StringReader(text_to_print);
+			    stringReader = new StringReader(GetPrintText());
 
 			}//end if
 			aBrush.Dispose();
@@ -1015,8 +1006,7 @@ namespace MyNamespace
 		private void UpdateAhead()
 		{
 			textBoxAhead.Text = textBoxAhead.Text.Trim(' ');    
-			string str = textBoxAhead.Text;
-			if (Global.IsDouble(str))
+			if (Global.IsDouble(textBoxAhead.Text))
 			{
 				BBallCS.ahead = System.Math.Abs(Convert.ToDouble(textBoxAhead.Text));
 				// Example: 1.7 becomes 3.4, truncated to 3, then 3 / 2 = 1.5. 2.0 stays 2.0.
@@ -1040,8 +1030,7 @@ namespace MyNamespace
 		private void UpdateEachOther()
 		{
 			textBoxEachOther.Text = textBoxEachOther.Text.Trim(' ');    
-			string str = textBoxEachOther.Text;
-			if (Global.IsInt32(str))
+			if (Global.IsInt32(textBoxEachOther.Text))
 			{
 				BBallCS.eachOther = Math.Abs(Convert.ToInt32(textBoxEachOther.Text));
 				textBoxEachOther.Text = BBallCS.eachOther.ToString();
@@ -1055,8 +1044,7 @@ namespace MyNamespace
 		private void UpdateGamesLeft1()
 		{
 			textBoxGamesLeft1.Text = textBoxGamesLeft1.Text.Trim(' ');    
-			string str = textBoxGamesLeft1.Text;
-			if (Global.IsInt32(str))
+			if (Global.IsInt32(textBoxGamesLeft1.Text))
 			{
 				BBallCS.gamesLeft1 = Math.Abs(System.Int32.Parse(textBoxGamesLeft1.Text));
 				textBoxGamesLeft1.Text = BBallCS.gamesLeft1.ToString();
@@ -1070,8 +1058,7 @@ namespace MyNamespace
 		private void UpdateGamesLeft2()
 		{
 			textBoxGamesLeft2.Text = textBoxGamesLeft2.Text.Trim(' ');    
-			string str = textBoxGamesLeft2.Text;
-			if (Global.IsInt32(str))
+			if (Global.IsInt32(textBoxGamesLeft2.Text))
 			{
 				BBallCS.gamesLeft2 = Math.Abs(Int32.Parse(textBoxGamesLeft2.Text));
 				textBoxGamesLeft2.Text = BBallCS.gamesLeft2.ToString();
