@@ -24,7 +24,7 @@ namespace MyNamespace {
     public AboutForm() {
       InitializeComponent();
       Text = Global.title + " - About";
-         linkLabelAbout.Text = Global.programURL;
+      linkLabelAbout.Text = Global.programURL;
       labelAbout.Text     = Global.name1 + "\n" +
                             Global.name2 + "\n" +
                             Global.version + "\n" +

@@ -768,7 +768,7 @@ namespace MyNamespace
 		{
 			printDialogRun.Document = printDocumentRun;
 			printDialogRun.ShowDialog();
-		}//end menuPrintSetup_Click fucntion
+		}//end menuPrintSetup_Click function
 		#endregion
 		#region Test menu Item click
 		private void menuTest_Click(object sender, System.EventArgs e)
@@ -816,7 +816,7 @@ namespace MyNamespace
 		{
 			// Only leading and trailing spaces are removed, once typing in the box is done.
 			textBoxDate.Text = textBoxDate.Text.Trim(' ');
-		}//end textBoxDate_Leave
+		}//end textBoxDate_Leave function
 		#endregion
 		#region textBoxEachOther Actions
 		private void textBoxEachOther_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -1158,7 +1158,7 @@ namespace MyNamespace
 			{
 				BBallCS.pError = true;
 				BBallCS.q = 0.0;
-			}///end if
+			}//end if
 			else
 			{
 				BBallCS.ComputeProb();
